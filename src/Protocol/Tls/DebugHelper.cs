@@ -1,10 +1,10 @@
 using System;
 using System.Security;
-using UnhollowerBaseLib;
-using UnhollowerBaseLib.Attributes;
-using UnhollowerBaseLib.Runtime;
-using UnhollowerRuntimeLib;
-using UnhollowerRuntimeLib.XrefScans;
+using Il2CppInterop.Runtime;
+using Il2CppInterop.Common.Attributes;
+using Il2CppInterop.Runtime.Runtime;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
+using Il2CppInterop.Common.XrefScans;
 using Object = Il2CppSystem.Object;
 
 namespace Il2CppMono.Security.Protocol.Tls
@@ -34,8 +34,8 @@ namespace Il2CppMono.Security.Protocol.Tls
 		{
 			var intPtr = IntPtr.Zero;
 			var ptr = stackalloc void*[2];
-			*ptr = IL2CPP.ManagedStringToIl2Cpp(format);
-			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(args);
+			*ptr = (void*)IL2CPP.ManagedStringToIl2Cpp(format);
+			ptr[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(args);
 			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_ArrayOf_Object_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
@@ -45,7 +45,7 @@ namespace Il2CppMono.Security.Protocol.Tls
 		{
 			var intPtr = IntPtr.Zero;
 			var ptr = stackalloc void*[1];
-			*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
+			*ptr = (void*)IL2CPP.ManagedStringToIl2Cpp(message);
 			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
@@ -55,8 +55,8 @@ namespace Il2CppMono.Security.Protocol.Tls
 		{
 			var intPtr = IntPtr.Zero;
 			var ptr = stackalloc void*[2];
-			*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
-			ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(buffer);
+			*ptr = (void*)IL2CPP.ManagedStringToIl2Cpp(message);
+			ptr[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(buffer);
 			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_ArrayOf_Byte_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
@@ -66,7 +66,7 @@ namespace Il2CppMono.Security.Protocol.Tls
 		{
 			var intPtr = IntPtr.Zero;
 			var ptr = stackalloc void*[1];
-			*ptr = IL2CPP.Il2CppObjectBaseToPtr(buffer);
+			*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(buffer);
 			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteBuffer_Public_Static_Void_ArrayOf_Byte_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}

@@ -1,7 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using UnhollowerBaseLib;
-using UnhollowerBaseLib.Attributes;
+using Il2CppInterop.Runtime;
+using Il2CppInterop.Common.Attributes;
+using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppSystem.IO;
 using Il2CppSystem.Net;
 using Il2CppSystem.Security.Cryptography.X509Certificates;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using UnhollowerBaseLib;
-using UnhollowerBaseLib.Attributes;
+using Il2CppInterop.Runtime;
+using Il2CppInterop.Common.Attributes;
 using Il2CppSystem.Security.Cryptography;
 using Il2CppSystem.Security.Cryptography.X509Certificates;
 
