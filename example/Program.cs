@@ -113,5 +113,5 @@ Console.WriteLine($"  - second, Invoke: {Show(left.Invoke(request, "example.org"
 Console.WriteLine($"  - first: {Show(left - first)}");
 
 Console.WriteLine("J9 options interfaces");
-Console.WriteLine($"  IMonoAuthenticationOptions: {Show(new IMonoAuthenticationOptions(options.Pointer))}, class {Show(Il2CppSystem.Type.internal_from_handle(Il2CppClassPointerStore<IMonoAuthenticationOptions>.NativeClassPtr))}");
-Console.WriteLine($"  IMonoSslClientAuthenticationOptions: {Show(new IMonoSslClientAuthenticationOptions(options.Pointer))}, class {Show(Il2CppSystem.Type.internal_from_handle(Il2CppClassPointerStore<IMonoSslClientAuthenticationOptions>.NativeClassPtr))}");
+Console.WriteLine($"  IMonoAuthenticationOptions: {Show(new IMonoAuthenticationOptions(options.Pointer))}, class {Show(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<IMonoAuthenticationOptions>.NativeClassPtr)))}");
+Console.WriteLine($"  IMonoSslClientAuthenticationOptions: {Show(new IMonoSslClientAuthenticationOptions(options.Pointer))}, class {Show(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<IMonoSslClientAuthenticationOptions>.NativeClassPtr)))}");

@@ -47,7 +47,7 @@ public class InterfaceTests
 		var options = Host.NewServerOptions();
 		Assert.Equal(options, new IMonoAuthenticationOptions(options).Pointer);
 		Assert.Equal(options, new IMonoSslClientAuthenticationOptions(options).Pointer);
-		Assert.Equal("Type Mono.Security.Interface.IMonoAuthenticationOptions", Host.Describe(Il2CppSystem.Type.internal_from_handle(Il2CppClassPointerStore<IMonoAuthenticationOptions>.NativeClassPtr).Pointer));
-		Assert.Equal("Type Mono.Security.Interface.IMonoSslClientAuthenticationOptions", Host.Describe(Il2CppSystem.Type.internal_from_handle(Il2CppClassPointerStore<IMonoSslClientAuthenticationOptions>.NativeClassPtr).Pointer));
+		Assert.Equal("Type Mono.Security.Interface.IMonoAuthenticationOptions", Host.Describe(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<IMonoAuthenticationOptions>.NativeClassPtr)).Pointer));
+		Assert.Equal("Type Mono.Security.Interface.IMonoSslClientAuthenticationOptions", Host.Describe(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<IMonoSslClientAuthenticationOptions>.NativeClassPtr)).Pointer));
 	}
 }
