@@ -23,7 +23,7 @@ public static unsafe partial class Native
 
 public static unsafe class Host
 {
-	public static IntPtr NewStream() => Native.New(Native.Class("System.IO", "MemoryStream"));
+	public static IntPtr NewStream() => Native.New(Native.Class("System.IO", "Stream"));
 
 	public static IntPtr NewRequest() => Native.New(Native.Class("System.Net", "HttpWebRequest"));
 

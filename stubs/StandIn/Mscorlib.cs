@@ -28,8 +28,7 @@ public static unsafe partial class Native
 			.Method(100663298, "Combine", (self, args) => Combine((IntPtr)args[0], (IntPtr)args[1]))
 			.Method(100663299, "Remove", (self, args) => Remove((IntPtr)args[0], (IntPtr)args[1]));
 		Define(corlib, "System", "MulticastDelegate", del).Field("delegates");
-		var stream = Define(corlib, "System.IO", "Stream", obj);
-		Define(corlib, "System.IO", "MemoryStream", stream);
+		Define(corlib, "System.IO", "Stream", obj);
 		Define("System.dll", "System.Net", "HttpWebRequest", obj);
 		Define(corlib, "System.Security.Cryptography", "AsymmetricAlgorithm", obj).Field("bytes");
 		Define(corlib, "System.Security.Cryptography.X509Certificates", "X509Certificate", obj).Field("subject").Field("key");
