@@ -35,10 +35,12 @@ public class InterfaceTests
 	}
 
 	[Fact]
-	public void RemovingTheLastCallbackGivesNull()
+	public void RemovingTheLastCallbackOrCombiningTwoUnsetOnesGivesNull()
 	{
 		var only = Callback("CN=only.");
 		Assert.Null(only - only);
+		MonoServerCertificateSelectionCallback unset = null;
+		Assert.Null(unset + unset);
 	}
 
 	[Fact]

@@ -49,8 +49,8 @@ public sealed class MonoServerCertificateSelectionCallback : Il2CppSystem.Multic
 	public static MonoServerCertificateSelectionCallback operator +(MonoServerCertificateSelectionCallback a, MonoServerCertificateSelectionCallback b)
 	{
 		// Combine goes through the native Delegate type so the invocation list lives on the native
-		// side; the result is recast to this wrapper type.
-		return Il2CppSystem.Delegate.Combine((Il2CppSystem.Delegate)a, (Il2CppSystem.Delegate)b).Cast<MonoServerCertificateSelectionCallback>();
+		// side; the result is recast to this wrapper type, unless both were null and so is it.
+		return Il2CppSystem.Delegate.Combine((Il2CppSystem.Delegate)a, (Il2CppSystem.Delegate)b)?.Cast<MonoServerCertificateSelectionCallback>();
 	}
 
 	public static MonoServerCertificateSelectionCallback operator -(MonoServerCertificateSelectionCallback a, MonoServerCertificateSelectionCallback b)
