@@ -17,19 +17,19 @@ using StandIn;
 static string Show(Il2CppObjectBase o) => Host.Describe(IL2CPP.Il2CppObjectBaseToPtr(o));
 static string Bytes(Il2CppStructArray<byte> a) => a == null ? "null" : string.Join(" ", Enumerable.Range(0, a.Length).Select(i => a[i].ToString("X2")));
 
-Console.WriteLine("J1 class binding");
+Console.WriteLine("class binding");
 Console.WriteLine($"  DebugHelper.Il2CppType: {Show(DebugHelper.Il2CppType)}");
 Console.WriteLine($"  HttpsClientStream.Il2CppType: {Show(HttpsClientStream.Il2CppType)}");
 Console.WriteLine($"  HttpsClientStream.__c.Il2CppType: {Show(HttpsClientStream.__c.Il2CppType)}");
 
-Console.WriteLine("J2 PKCS9");
+Console.WriteLine("PKCS9");
 Console.WriteLine($"  new PKCS9(): {Show(new PKCS9())}");
 Console.WriteLine($"  friendlyName {PKCS9.friendlyName}, localKeyId {PKCS9.localKeyId}");
 PKCS9.friendlyName = "friendly";
 PKCS9.localKeyId = "key id";
 Console.WriteLine($"  after set: friendlyName {PKCS9.friendlyName}, localKeyId {PKCS9.localKeyId}");
 
-Console.WriteLine("J3 X509CertificateBuilder");
+Console.WriteLine("X509CertificateBuilder");
 var builder = new X509CertificateBuilder();
 var key = new AsymmetricAlgorithm(Host.NewKey(0x30, 0x0D, 0x06, 0x09));
 builder.SerialNumber = new Il2CppStructArray<byte>(new byte[] { 0x01, 0x02, 0x03 });
@@ -60,7 +60,7 @@ catch (Il2CppException e)
 	Console.WriteLine($"  SubjectPublicKeyInfo() with no key: Il2CppException: {e.Message}");
 }
 
-Console.WriteLine("J4 DebugHelper");
+Console.WriteLine("DebugHelper");
 DebugHelper.Initialize();
 Console.WriteLine($"  isInitialized {DebugHelper.isInitialized}");
 DebugHelper.WriteLine("a plain message");
@@ -77,7 +77,7 @@ catch (Il2CppException e)
 	Console.WriteLine($"  a format naming a missing argument: Il2CppException: {e.Message}");
 }
 
-Console.WriteLine("J5 HttpsClientStream");
+Console.WriteLine("HttpsClientStream");
 var alice = new X509Certificate(Host.NewCertificate("CN=alice", Host.NewKey(0xA1)));
 var bob = new X509Certificate(Host.NewCertificate("CN=bob", Host.NewKey(0xB0)));
 var clientCertificates = new X509CertificateCollection(Host.NewCertificateCollection(alice.Pointer, bob.Pointer));
@@ -87,7 +87,7 @@ Console.WriteLine($"  _request is the request given: {stream._request.Pointer ==
 Console.WriteLine($"  no errors: {stream.RaiseServerCertificateValidation(alice, new Il2CppStructArray<int>(new int[0]))}, _status {stream._status}, TrustFailure {stream.TrustFailure}");
 Console.WriteLine($"  error -2146762487: {stream.RaiseServerCertificateValidation(alice, new Il2CppStructArray<int>(new[] { -2146762487 }))}, _status {stream._status}, TrustFailure {stream.TrustFailure}");
 
-Console.WriteLine("J6 HttpsClientStream.__c");
+Console.WriteLine("HttpsClientStream.__c");
 var lambdas = HttpsClientStream.__c.__9;
 Console.WriteLine($"  __9: {Show(lambdas)}");
 Console.WriteLine($"  __9__2_0: {Show(HttpsClientStream.__c.__9__2_0)}, __9__2_1: {Show(HttpsClientStream.__c.__9__2_1)}");
@@ -96,14 +96,14 @@ Console.WriteLine($"  __ctor_b__2_0(empty): {Show(lambdas.__ctor_b__2_0(new X509
 Console.WriteLine($"  __ctor_b__2_1(bob): {Show(lambdas.__ctor_b__2_1(bob, "example.org"))}");
 Console.WriteLine($"  new __c(): {Show(new HttpsClientStream.__c())}");
 
-Console.WriteLine("J7 server options");
+Console.WriteLine("server options");
 var options = new IMonoSslServerAuthenticationOptions(Host.NewServerOptions());
 Console.WriteLine($"  unset callback: {Show(options.ServerCertificateSelectionCallback)}");
 options.ServerCertificateSelectionCallback = new MonoServerCertificateSelectionCallback(Host.NewServerCallback("CN=first."));
 var first = options.ServerCertificateSelectionCallback;
 Console.WriteLine($"  set callback: {Show(first)}");
 
-Console.WriteLine("J8 MonoServerCertificateSelectionCallback");
+Console.WriteLine("MonoServerCertificateSelectionCallback");
 Console.WriteLine($"  Invoke: {Show(first.Invoke(request, "example.org"))}");
 var second = new MonoServerCertificateSelectionCallback(Host.NewServerCallback("CN=second."));
 var both = first + second;
@@ -112,6 +112,6 @@ var left = both - second;
 Console.WriteLine($"  - second, Invoke: {Show(left.Invoke(request, "example.org"))}");
 Console.WriteLine($"  - first: {Show(left - first)}");
 
-Console.WriteLine("J9 options interfaces");
+Console.WriteLine("options interfaces");
 Console.WriteLine($"  IMonoAuthenticationOptions: {Show(new IMonoAuthenticationOptions(options.Pointer))}, class {Show(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<IMonoAuthenticationOptions>.NativeClassPtr)))}");
 Console.WriteLine($"  IMonoSslClientAuthenticationOptions: {Show(new IMonoSslClientAuthenticationOptions(options.Pointer))}, class {Show(Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<IMonoSslClientAuthenticationOptions>.NativeClassPtr)))}");
