@@ -25,11 +25,10 @@ public class IMonoSslServerAuthenticationOptions : Il2CppObjectBase
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = default(IntPtr);
-			void* ptr = null;
 			// The getter's method info is resolved against this object's runtime class each call,
 			// since the interface method is abstract and the concrete implementation varies. It
 			// takes no arguments, so a null argument array is passed.
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_ServerCertificateSelectionCallback_Public_Abstract_Virtual_New_get_MonoServerCertificateSelectionCallback_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_ServerCertificateSelectionCallback_Public_Abstract_Virtual_New_get_MonoServerCertificateSelectionCallback_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 			// A null native delegate is returned as null rather than wrapped.
 			return (intPtr2 == IntPtr.Zero) ? null : Il2CppObjectPool.Get<MonoServerCertificateSelectionCallback>(intPtr2);

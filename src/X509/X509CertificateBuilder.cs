@@ -91,7 +91,7 @@ public class X509CertificateBuilder : X509Builder
 			// pointers. Passing a null value stores a zero pointer.
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SerialNumber_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SerialNumber_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 		}
 	}
@@ -118,7 +118,7 @@ public class X509CertificateBuilder : X509Builder
 			*(long*)(&arg) = 0L;
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.ManagedStringToIl2Cpp(value);
-			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_IssuerName_Public_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_IssuerName_Public_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 		}
 	}
@@ -176,7 +176,7 @@ public class X509CertificateBuilder : X509Builder
 			*(long*)(&arg) = 0L;
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.ManagedStringToIl2Cpp(value);
-			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectName_Public_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectName_Public_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 		}
 	}
@@ -204,7 +204,7 @@ public class X509CertificateBuilder : X509Builder
 			IntPtr arg = default(IntPtr);
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectPublicKey_Public_set_Void_AsymmetricAlgorithm_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectPublicKey_Public_set_Void_AsymmetricAlgorithm_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 		}
 	}
@@ -231,7 +231,7 @@ public class X509CertificateBuilder : X509Builder
 			*(long*)(&arg) = 0L;
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_IssuerUniqueId_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_IssuerUniqueId_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 		}
 	}
@@ -256,7 +256,7 @@ public class X509CertificateBuilder : X509Builder
 			IntPtr arg = default(IntPtr);
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
-			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectUniqueId_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectUniqueId_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 		}
 	}
@@ -315,8 +315,7 @@ public class X509CertificateBuilder : X509Builder
 	{
 		IntPtr arg;
 		*(long*)(&arg) = 0L;
-		IntPtr* args = null;
-		nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref arg);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 		// If the native constructor throws, the exception is rethrown here after the object has
 		// already been allocated.
 		Il2CppException.RaiseExceptionIfNecessary(arg);

@@ -20,10 +20,9 @@ namespace Il2CppMono.Security.Protocol.Tls
 		public unsafe static void Initialize()
 		{
 			var intPtr = IntPtr.Zero;
-			var ptr = (void**)null;
 			// Static native methods take IntPtr.Zero as the instance and a null argument array
 			// when there are no parameters.
-			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_Initialize_Public_Static_Void_0, IntPtr.Zero, ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_Initialize_Public_Static_Void_0, IntPtr.Zero, null, ref intPtr);
 			// Any exception thrown on the native side comes back through intPtr and is rethrown
 			// here as a managed exception.
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
@@ -36,7 +35,7 @@ namespace Il2CppMono.Security.Protocol.Tls
 			var ptr = stackalloc void*[2];
 			*ptr = (void*)IL2CPP.ManagedStringToIl2Cpp(format);
 			ptr[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(args);
-			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_ArrayOf_Object_0, IntPtr.Zero, ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_ArrayOf_Object_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -46,7 +45,7 @@ namespace Il2CppMono.Security.Protocol.Tls
 			var intPtr = IntPtr.Zero;
 			var ptr = stackalloc void*[1];
 			*ptr = (void*)IL2CPP.ManagedStringToIl2Cpp(message);
-			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_0, IntPtr.Zero, ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -57,7 +56,7 @@ namespace Il2CppMono.Security.Protocol.Tls
 			var ptr = stackalloc void*[2];
 			*ptr = (void*)IL2CPP.ManagedStringToIl2Cpp(message);
 			ptr[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(buffer);
-			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_ArrayOf_Byte_0, IntPtr.Zero, ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteLine_Public_Static_Void_String_ArrayOf_Byte_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -67,7 +66,7 @@ namespace Il2CppMono.Security.Protocol.Tls
 			var intPtr = IntPtr.Zero;
 			var ptr = stackalloc void*[1];
 			*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(buffer);
-			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteBuffer_Public_Static_Void_ArrayOf_Byte_0, IntPtr.Zero, ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr_WriteBuffer_Public_Static_Void_ArrayOf_Byte_0, IntPtr.Zero, ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -75,10 +74,9 @@ namespace Il2CppMono.Security.Protocol.Tls
 		public unsafe DebugHelper() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<DebugHelper>.NativeClassPtr))
 		{
 			var intPtr = IntPtr.Zero;
-			var ptr = (void**)null;
 			// The NotNull conversion is used because this was just allocated and the constructor
 			// needs a real instance.
-			var result = IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(DebugHelper.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 

@@ -45,8 +45,7 @@ public partial class HttpsClientStream : SslClientStream
             : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<__c>.NativeClassPtr))
         {
             IntPtr intPtr = default(IntPtr);
-            void** intPtr2 = null;
-            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
@@ -66,10 +65,9 @@ public partial class HttpsClientStream : SslClientStream
             intPtr2[3] = (void*)IL2CPP.Il2CppObjectBaseToPtr(serverRequestedCertificates);
             IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__2_0_Internal_X509Certificate_X509CertificateCollection_X509Certificate_String_X509CertificateCollection_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
-            IntPtr intPtr4 = intPtr3;
             // A zero return, meaning no client certificate was chosen, becomes null instead of a
             // wrapper around a null pointer.
-            return (intPtr3 == IntPtr.Zero) ? null : new X509Certificate(intPtr4);
+            return (intPtr3 == IntPtr.Zero) ? null : new X509Certificate(intPtr3);
         }
 
         [CallerCount(0)]
@@ -85,8 +83,7 @@ public partial class HttpsClientStream : SslClientStream
             intPtr2[1] = (void*)IL2CPP.ManagedStringToIl2Cpp(targetHost);
             IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__2_1_Internal_AsymmetricAlgorithm_X509Certificate_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
-            IntPtr intPtr4 = intPtr3;
-            return (intPtr3 == IntPtr.Zero) ? null : new AsymmetricAlgorithm(intPtr4);
+            return (intPtr3 == IntPtr.Zero) ? null : new AsymmetricAlgorithm(intPtr3);
         }
 
         static __c()
