@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
@@ -29,7 +28,7 @@ public sealed class MonoServerCertificateSelectionCallback : Il2CppSystem.Multic
 		// slot 1 is the converted host name string.
 		IntPtr* ptr = stackalloc IntPtr[2];
 		*ptr = IL2CPP.Il2CppObjectBaseToPtr(sender);
-		*(nint*)((nuint)ptr + ((nuint)1u * (nuint)Unsafe.SizeOf<nint>())) = IL2CPP.ManagedStringToIl2Cpp(hostName);
+		ptr[1] = IL2CPP.ManagedStringToIl2Cpp(hostName);
 		// Invoke is called through the fixed method info, not a virtual lookup, because delegate
 		// Invoke is not overridden per instance.
 		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Invoke_Public_Virtual_New_X509Certificate_Object_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);

@@ -56,13 +56,12 @@ public class X509CertificateBuilder : X509Builder
 			// Throws if this wrapper has no native object, before any call is attempted. The
 			// result is discarded and the pointer is fetched again for the call itself.
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Version_Public_get_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			// The boxed byte is unboxed and read by value. If the native call returned null, this
 			// would read through a null pointer instead of returning a value.
-			return *(byte*)(nint)IL2CPP.il2cpp_object_unbox(num);
+			return *(byte*)IL2CPP.il2cpp_object_unbox(num);
 		}
 	}
 
@@ -73,8 +72,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_SerialNumber_Public_get_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			// A zero result maps to null rather than to an empty array.
@@ -85,8 +83,7 @@ public class X509CertificateBuilder : X509Builder
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			// A single slot holds the one argument, as the native invoke expects an array of
 			// pointers. Passing a null value stores a zero pointer.
 			nint* intPtr = stackalloc nint[1];
@@ -103,8 +100,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_IssuerName_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			return IL2CPP.Il2CppStringToManaged(num);
@@ -114,8 +110,7 @@ public class X509CertificateBuilder : X509Builder
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.ManagedStringToIl2Cpp(value);
 			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_IssuerName_Public_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
@@ -130,12 +125,11 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_NotBefore_Public_get_DateTime_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			// The native getter returns the date boxed, so it is unboxed and copied out.
-			return *(Il2CppSystem.DateTime*)(nint)IL2CPP.il2cpp_object_unbox(num);
+			return *(Il2CppSystem.DateTime*)IL2CPP.il2cpp_object_unbox(num);
 		}
 	}
 
@@ -146,11 +140,10 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_NotAfter_Public_get_DateTime_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
-			return *(Il2CppSystem.DateTime*)(nint)IL2CPP.il2cpp_object_unbox(num);
+			return *(Il2CppSystem.DateTime*)IL2CPP.il2cpp_object_unbox(num);
 		}
 	}
 
@@ -161,8 +154,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_SubjectName_Public_get_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			return IL2CPP.Il2CppStringToManaged(num);
@@ -172,8 +164,7 @@ public class X509CertificateBuilder : X509Builder
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.ManagedStringToIl2Cpp(value);
 			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_SubjectName_Public_set_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
@@ -188,8 +179,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_SubjectPublicKey_Public_get_AsymmetricAlgorithm_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			return (num != 0) ? Il2CppObjectPool.Get<Il2CppSystem.Security.Cryptography.AsymmetricAlgorithm>(num) : null;
@@ -199,8 +189,6 @@ public class X509CertificateBuilder : X509Builder
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			// Zeroing through default gives the same starting exception slot as the pointer writes
-			// in the other setters.
 			IntPtr arg = default(IntPtr);
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
@@ -216,8 +204,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_IssuerUniqueId_Public_get_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			return (num != 0) ? Il2CppObjectPool.Get<Il2CppStructArray<byte>>(num) : null;
@@ -227,8 +214,7 @@ public class X509CertificateBuilder : X509Builder
 		set
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint* intPtr = stackalloc nint[1];
 			*intPtr = IL2CPP.Il2CppObjectBaseToPtr(value);
 			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_set_IssuerUniqueId_Public_set_Void_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
@@ -242,8 +228,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_SubjectUniqueId_Public_get_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			return (num != 0) ? Il2CppObjectPool.Get<Il2CppStructArray<byte>>(num) : null;
@@ -267,8 +252,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr arg;
-			*(long*)(&arg) = 0L;
+			IntPtr arg = default(IntPtr);
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Extensions_Public_get_X509ExtensionCollection_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 			Il2CppException.RaiseExceptionIfNecessary(arg);
 			return (num != 0) ? Il2CppObjectPool.Get<X509ExtensionCollection>(num) : null;
@@ -280,8 +264,7 @@ public class X509CertificateBuilder : X509Builder
 	public unsafe ASN1 SubjectPublicKeyInfo()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr arg;
-		*(long*)(&arg) = 0L;
+		IntPtr arg = default(IntPtr);
 		// The native method is private, yet it can still be invoked through its handle. It returns
 		// null when the native side produces no object.
 		nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SubjectPublicKeyInfo_Private_ASN1_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
@@ -294,8 +277,7 @@ public class X509CertificateBuilder : X509Builder
 	public unsafe Il2CppStructArray<byte> UniqueIdentifier(Il2CppStructArray<byte> id)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr arg;
-		*(long*)(&arg) = 0L;
+		IntPtr arg = default(IntPtr);
 		nint* intPtr = stackalloc nint[1];
 		*intPtr = IL2CPP.Il2CppObjectBaseToPtr(id);
 		nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_UniqueIdentifier_Private_Il2CppStructArray_1_Byte_Il2CppStructArray_1_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr, ref arg);
@@ -313,8 +295,7 @@ public class X509CertificateBuilder : X509Builder
 	public unsafe X509CertificateBuilder()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<X509CertificateBuilder>.NativeClassPtr))
 	{
-		IntPtr arg;
-		*(long*)(&arg) = 0L;
+		IntPtr arg = default(IntPtr);
 		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref arg);
 		// If the native constructor throws, the exception is rethrown here after the object has
 		// already been allocated.
@@ -330,8 +311,7 @@ public class X509CertificateBuilder : X509Builder
 	public override unsafe ASN1 ToBeSigned(string oid)
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr arg;
-		*(long*)(&arg) = 0L;
+		IntPtr arg = default(IntPtr);
 		// The managed string is converted to a native string before the call. A null oid goes
 		// through as a zero pointer, and what happens then depends on the native method.
 		nint* intPtr = stackalloc nint[1];
@@ -432,7 +412,7 @@ public class X509CertificateBuilder : X509Builder
 			// A zero pointer in the field maps to null. Any other pointer is wrapped through the
 			// object pool, so the same native array can come back as the same wrapper.
 			IntPtr obj = *(nint*)(void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sn));
-			return (nint)obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<byte>>(obj);
+			return obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<byte>>(obj);
 		}
 		set
 		{
@@ -503,7 +483,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IntPtr obj = *(nint*)(void*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_aa));
-			return (nint)obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppSystem.Security.Cryptography.AsymmetricAlgorithm>(obj);
+			return obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppSystem.Security.Cryptography.AsymmetricAlgorithm>(obj);
 		}
 		set
 		{
@@ -517,7 +497,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IntPtr obj = *(nint*)(void*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_issuerUniqueID));
-			return (nint)obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<byte>>(obj);
+			return obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<byte>>(obj);
 		}
 		set
 		{
@@ -531,7 +511,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IntPtr obj = *(nint*)(void*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_subjectUniqueID));
-			return (nint)obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<byte>>(obj);
+			return obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<Il2CppStructArray<byte>>(obj);
 		}
 		set
 		{
@@ -545,7 +525,7 @@ public class X509CertificateBuilder : X509Builder
 		get
 		{
 			IntPtr obj = *(nint*)(void*)((byte*)(nint)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_extensions));
-			return (nint)obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<X509ExtensionCollection>(obj);
+			return obj == IntPtr.Zero ? null : Il2CppObjectPool.Get<X509ExtensionCollection>(obj);
 		}
 		set
 		{

@@ -46,7 +46,7 @@ public partial class HttpsClientStream : SslClientStream
         intPtr2[3] = (void*)IL2CPP.Il2CppObjectBaseToPtr(buffer);
         // The native object is allocated by the chained constructor first, and this call then runs
         // the native constructor body on it.
-        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Stream_X509CertificateCollection_HttpWebRequest_ArrayOf_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Stream_X509CertificateCollection_HttpWebRequest_ArrayOf_Byte_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), intPtr2, ref intPtr);
         // Rethrows a native exception as a managed one before the half-built object can be used.
         Il2CppException.RaiseExceptionIfNecessary(intPtr);
     }
@@ -76,7 +76,7 @@ public partial class HttpsClientStream : SslClientStream
         void** intPtr2 = stackalloc void*[2];
         intPtr2[0] = (void*)IL2CPP.Il2CppObjectBaseToPtr(certificate);
         intPtr2[1] = (void*)IL2CPP.Il2CppObjectBaseToPtr(certificateErrors);
-        IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_RaiseServerCertificateValidation_Internal_Virtual_Boolean_X509Certificate_ArrayOf_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
+        IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_RaiseServerCertificateValidation_Internal_Virtual_Boolean_X509Certificate_ArrayOf_Int32_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), intPtr2, ref intPtr);
         Il2CppException.RaiseExceptionIfNecessary(intPtr);
         return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr3);
     }

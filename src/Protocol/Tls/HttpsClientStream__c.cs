@@ -63,7 +63,7 @@ public partial class HttpsClientStream : SslClientStream
             // object pointer.
             intPtr2[2] = (void*)IL2CPP.ManagedStringToIl2Cpp(targetHost);
             intPtr2[3] = (void*)IL2CPP.Il2CppObjectBaseToPtr(serverRequestedCertificates);
-            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__2_0_Internal_X509Certificate_X509CertificateCollection_X509Certificate_String_X509CertificateCollection_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
+            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__2_0_Internal_X509Certificate_X509CertificateCollection_X509Certificate_String_X509CertificateCollection_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), intPtr2, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
             // A zero return, meaning no client certificate was chosen, becomes null instead of a
             // wrapper around a null pointer.
@@ -81,7 +81,7 @@ public partial class HttpsClientStream : SslClientStream
             void** intPtr2 = stackalloc void*[2];
             intPtr2[0] = (void*)IL2CPP.Il2CppObjectBaseToPtr(certificate);
             intPtr2[1] = (void*)IL2CPP.ManagedStringToIl2Cpp(targetHost);
-            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__2_1_Internal_AsymmetricAlgorithm_X509Certificate_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)intPtr2, ref intPtr);
+            IntPtr intPtr3 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr___ctor_b__2_1_Internal_AsymmetricAlgorithm_X509Certificate_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), intPtr2, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
             return (intPtr3 == IntPtr.Zero) ? null : new AsymmetricAlgorithm(intPtr3);
         }
